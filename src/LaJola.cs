@@ -300,7 +300,7 @@ namespace sideClasses
             try
             {
                 IFormatter fmt = new BinaryFormatter();
-                Stream stream = new FileStream("LaJola.ljb", FileMode.Create,
+                Stream stream = new FileStream("system.ljb", FileMode.Create,
                  FileAccess.Write, FileShare.None);
                 fmt.Serialize(stream, lib); stream.Close();
                 fj.label1.Text = "ready";
@@ -422,7 +422,7 @@ namespace sideClasses
                         string des = "ב" + lib[x, y, i].GetLength(0);
                         des = des.PadRight(6);
                         string n = (i + ",").PadRight(4);
-                        string t = i.ToString().PadRight(2);
+                        string t = y.ToString().PadRight(2);
                         string k = x.ToString().PadRight(2);
                         res[size] = k + " מספרים  תנאי " + t + " מובטח " + n + des + " " + this.retzef[y];
                         size++;

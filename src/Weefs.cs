@@ -53,7 +53,7 @@ namespace sideClasses
 			try
 			{
 				IFormatter formatter = new BinaryFormatter();
-				Stream stream = new FileStream("system.wfs",FileMode.Open,FileAccess.Read,FileShare.None);
+				Stream stream = new FileStream("system6.fls",FileMode.Open,FileAccess.Read,FileShare.None);
 				lib=(byte[,,][,])(formatter.Deserialize(stream));
 				stream.Close();
 			}
