@@ -318,7 +318,7 @@ namespace sideClasses
                     {
                         int code = -1;
                         int num3 = -1;
-                        if (this.length == 0x21)
+                        if (gameCode == 0x58)
                         {
                             code = tyota.totoTeko[i].code0;
                             num3 = tyota.totoTeko[i].code1;
