@@ -1,7 +1,8 @@
 // Stand-in for the update service behind sideClasses.lantavioUpdate (/SUpdate.asmx and
 // /tzilaUpdate2.asmx) and for the systems website that Weefs reads (the pages of <data>/site,
 // served for any host name, so a client reaches it with http_proxy=http://127.0.0.1:8090).
-// Usage: dotnet run --project stubs/web -- <data folder>. Every answer comes from that folder:
+// Usage: dotnet run --project stubs/web -- <full path of the data folder> (dotnet run works in
+// stubs/web). Every answer comes from that folder:
 // SUpdate.txt (the odds), draws.txt (one draw a line), texts.txt (name=text lines).
 using System.ServiceModel;
 using SoapCore;
