@@ -12,7 +12,7 @@ namespace sideClasses
 		byte[] index;
 		public Tolaat(int size, int length)
 		{
-			if(size>length) {size=0;return;}
+			if(size>length) size=0;
 			this.length=length;
 			this.size=size;
 			index=new byte[size+1];
@@ -49,6 +49,7 @@ namespace sideClasses
 			Tolaat tolaat=new Tolaat((int)dn,(int)up);
 			int meal=(int)over.meal(up,dn);
 			byte[,] _arr=new byte[meal,dn];
+			if(meal==0) return _arr;
 			byte[] a1=tolaat.first();
 			for(int x=0;x<dn;x++) _arr[0,x]=a1[x];
 			for(int y=1;y<meal;y++)
@@ -144,8 +145,10 @@ namespace sideClasses
  
            public byte[] str2stx(byte[] st) //4-  המרה של טקסט אותיות לטקסט מקודף 
 		{
-			byte bt,bt1,i=0,indexOut=0,num;
-			for(byte j=0;j<st.Length;j++) 
+			if(st.Length==0) return st;
+			byte bt,bt1,i=0,num;
+			int indexOut=0;
+			for(int j=0;j<st.Length;j++) 
 			{
 				bt=getCodeIndex(st[j]);
 				num=code[0,bt];

@@ -9,9 +9,9 @@ namespace sideClasses
 	public class OddsCalc
 	{
 
-		public static int atzeret(int num)
+		public static long atzeret(int num)
 		{
-			int number=1;
+			long number=1;
 			for (int i=1;i<=num;i++)
 				number=number*i;
 			return number;
@@ -19,7 +19,7 @@ namespace sideClasses
 
 		public static int meal(int dn,int up)
 		{
-			return atzeret(up) / atzeret(dn) / atzeret(up-dn); 
+			return (int)(atzeret(up) / atzeret(dn) / atzeret(up-dn)); 
 		}
 
 		public int xOnMeal(int x,int dn,int up)
@@ -58,6 +58,7 @@ namespace sideClasses
 
 			int heskem=homeW+homeT+homeL+awayW+awayL+awayT;
 			int[] prob=new int[3];
+			if (heskem==0) return prob;
 			prob[0]=(homeW+awayL) * 100 / heskem;
 			prob[1]=(homeT+awayT) * 100 / heskem;
 			prob[2]=(homeL+awayW) * 100 / heskem;

@@ -41,7 +41,7 @@ namespace sideClasses
 
 		public void load(System.IO.Stream stream,  IFormatter formatter) 
 		{
-			for (int i=0;i<16;i++) 
+			for (int i=0;i<line.Length;i++) 
 			{
 				if (i<length) line[i].load(stream,formatter);
 			}
@@ -285,6 +285,8 @@ namespace sideClasses
 
 		public void fillOdds() 
 		{
+			// Called on setFt's thread: the lines are built on the thread that owns the table.
+			if (this.InvokeRequired) { this.Invoke(new MethodInvoker(this.fillOdds)); return; }
             int length = this.length;
             int i;
             if (tyota == null) return;

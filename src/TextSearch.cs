@@ -35,6 +35,7 @@ namespace sideClasses
 				int pos=0;
 				do 
 				{
+					if (pos+10000>bytes.Length) Array.Resize(ref bytes,bytes.Length*2);
 					rd=stream.Read(bytes,pos,10000);
 					pos += rd;
 				} while (rd>0);
@@ -67,7 +68,7 @@ namespace sideClasses
 
 		public static void moveTo(ref char[] chars,ref int i,string st) 
 		{
-			for (int j=0;j<20000;j++) 
+			for (int j=0;j<20000 && i+j+st.Length<=chars.Length;j++) 
 			{
 				if (chars[i+j]==st[0]) 
 				{

@@ -28,8 +28,7 @@ namespace sideClasses
 			if(sidori>-1)
 			{
 				Brush br=tagBrush[tag];
-				Pen pen=new Pen(tagColor[tag]);
-				if(k) pen=Pens.Black;
+				Pen pen=k ? Pens.Black : new Pen(tagColor[tag]);
 				if(sidori>0 && k==false) 
 				{
 				
@@ -51,9 +50,10 @@ namespace sideClasses
 				}
 				else br=Brushes.FloralWhite;
 				if(k) br=Brushes.Black;
-				if(sidori>0) e.Graphics.DrawString(Text, new Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold | System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((System.Byte)(177))), br, new PointF(Width/2-5,Size.Height/2-4));
+				if(sidori>0) using(Font font=new Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold | System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((System.Byte)(177)))) e.Graphics.DrawString(Text, font, br, new PointF(Width/2-5,Size.Height/2-4));
+				if(!k) pen.Dispose();
 			}
-				e.Graphics.DrawRectangle(new Pen( tagColor[tag]),1,1, Width-2, Height-2);
+				using(Pen frame=new Pen( tagColor[tag])) e.Graphics.DrawRectangle(frame,1,1, Width-2, Height-2);
 		}
 		/// <summary> 
 		/// Clean up any resources being used.

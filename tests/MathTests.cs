@@ -15,6 +15,9 @@ public class MathTests
 
 		byte[] bytes = converter.str2stx(new byte[] { 3, 1, 4, 1, 5, 9, 2, 6 });
 		Assert.Equal(new byte[] { 3, 1, 4, 1, 5, 9, 2, 6 }, converter.stx2str(bytes));
+
+		string digits = string.Concat(Enumerable.Repeat("0123456789", 100));
+		Assert.Equal(digits, converter.stx2str(converter.str2stx(digits)));
 	}
 
 	[Fact]
@@ -50,10 +53,12 @@ public class MathTests
 	{
 		Assert.Equal(120, OddsCalc.atzeret(5));
 		Assert.Equal(10, OddsCalc.meal(2, 5));
+		Assert.Equal(12870, OddsCalc.meal(8, 16));
 		OddsCalc calc = new OddsCalc();
 		Assert.Equal(4, calc.xOnMeal(1, 2, 5));
 		Assert.Equal(7, calc.meal(2, 5, 2, 0));
 		Assert.Equal(new[] { 40, 30, 30 }, OddsCalc.statistics2probability(5, 3, 2, 4, 3, 3));
+		Assert.Equal(new[] { 0, 0, 0 }, OddsCalc.statistics2probability(0, 0, 0, 0, 0, 0));
 
 		float[] yachas = OddsCalc.kofl2yachas(new float[] { 2, 3, 4 });
 		Assert.Equal(1f, yachas.Sum(), 3);

@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.IO;
 using System.Runtime.Serialization.Formatters.Binary;
+using System.Windows.Forms;
 using Xunit;
 using EyeData;
 using sideClasses;
@@ -45,6 +46,16 @@ public class OddsTableTests
 		table.setFt(Tyota(tyota.totoTeko, 3), 3, 0x58);
 		Work.Until(() => table.line.Length == 3 && table.line[1] != null && table.filled(1));
 		Assert.Equal(new[,] { { 46, 31, 23 }, { 80, 0, 20 }, { 0, 0, 0 } }, table.getOdds());
+
+		Form form = new Form();
+		OddsTable shown = new OddsTable();
+		form.Controls.Add(shown);
+		form.Show();
+		shown.setFt(Tyota(new DMachzor().totoTeko, 3), 3, 0x58);
+		Work.Until(() => { Application.DoEvents(); return shown.line.Length == 3 && shown.line[2] != null; });
+		Assert.False(shown.line[0].InvokeRequired);
+		Assert.Equal(table.getOdds(), shown.getOdds());
+		form.Close();
 	}
 
 	[Fact]
@@ -86,6 +97,17 @@ public class OddsTableTests
 		other.load(stream, formatter);
 		Assert.Equal(table.getOdds(), other.getOdds());
 		Assert.Equal("15", other.line[1].l1.Text);
+
+		OddsTable twenty = new OddsTable();
+		twenty.setFtDirect(Tyota(new DMachzor().toto14, 20), 20, 0x56);
+		twenty.line[18].setOdds(10, 20, 70);
+		stream = new MemoryStream();
+		twenty.save(stream, formatter);
+		stream.Position = 0;
+		other = new OddsTable();
+		other.setFtDirect(Tyota(new DMachzor().toto14, 20), 20, 0x56);
+		other.load(stream, formatter);
+		Assert.Equal(twenty.getOdds(), other.getOdds());
 	}
 
 	[Fact]

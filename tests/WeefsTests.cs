@@ -89,6 +89,9 @@ public class WeefsTests
 		Assert.False(TextSearch.endRow(ref page, ref i));
 		TextSearch.moveTo(ref page, ref i, "</tr>\n");
 		Assert.True(TextSearch.endTable(ref page, ref i));
+		int end = i;
+		TextSearch.moveTo(ref page, ref end, "</table><table>");
+		Assert.Equal(i, end);
 		Assert.Null(TextSearch.getSource("http://127.0.0.1:1/none.htm"));
 	}
 }
