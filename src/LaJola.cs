@@ -60,9 +60,8 @@ namespace sideClasses
             try
             {
                 IFormatter fmt2 = new BinaryFormatter();
-                Stream readStream = new FileStream("system.ljb", FileMode.Open, FileAccess.Read, FileShare.None);
-                this.lib = (byte[,,][,])fmt2.Deserialize(readStream);
-                readStream.Close();
+                using (Stream readStream = new FileStream("system.ljb", FileMode.Open, FileAccess.Read, FileShare.None))
+                    this.lib = (byte[,,][,])fmt2.Deserialize(readStream);
             }
             catch { }
             // Runs even when loading fails, so lib0 then points at the empty array rather than
@@ -80,9 +79,8 @@ namespace sideClasses
             try
             {
                 IFormatter fmt2 = new BinaryFormatter();
-                Stream readStream = new FileStream("system.ljb", FileMode.Open, FileAccess.Read, FileShare.None);
-                this.lib = (byte[,,][,])fmt2.Deserialize(readStream);
-                readStream.Close();
+                using (Stream readStream = new FileStream("system.ljb", FileMode.Open, FileAccess.Read, FileShare.None))
+                    this.lib = (byte[,,][,])fmt2.Deserialize(readStream);
             }
             catch { }
         }
@@ -288,7 +286,7 @@ namespace sideClasses
                                 int[] xyz = LaJola.getXyz(s[c]);
                                 char[] chars = getSource(s[c]);
                                 if (chars != null)
-                                    lib[xyz[0], xyz[1], xyz[2]] = getShita(ref chars, xyz[1]);
+                                    lib[xyz[2], xyz[1], xyz[0]] = getShita(ref chars, xyz[1]);
                             }
                             catch (Exception e) { MessageBox.Show(e.Message); }
                         }
@@ -300,12 +298,12 @@ namespace sideClasses
             try
             {
                 IFormatter fmt = new BinaryFormatter();
-                Stream stream = new FileStream("system.ljb", FileMode.Create,
-                 FileAccess.Write, FileShare.None);
-                fmt.Serialize(stream, lib); stream.Close();
-                fj.label1.Text = "ready";
+                using (Stream stream = new FileStream("system.ljb", FileMode.Create,
+                 FileAccess.Write, FileShare.None))
+                    fmt.Serialize(stream, lib);
+                if (fj != null) fj.label1.Text = "ready";
             }
-            catch { }
+            catch (Exception e) { MessageBox.Show(e.Message); }
         }
 
         /// <summary>
@@ -332,8 +330,8 @@ namespace sideClasses
         }
 
         /// <summary>
-        /// Lists tables lib[nums, i, i-nefila] for i from min(nums-1, 9) down to nefila+1. The
-        /// third index therefore stays within its bound of 9.
+        /// Lists tables lib[nums, i, i-nefila] for i from min(nums-1, 9) down to nefila+1, skipping
+        /// a third index past its bound of 9 (nefila 0).
         /// </summary>
         public string[] listNefila(int nums, int nefila)
         {
@@ -343,7 +341,7 @@ namespace sideClasses
 
             for (int i = max; i > nefila; i--)
             {
-                if (lib[nums, i, i - nefila] != null)
+                if (i - nefila < 9 && lib[nums, i, i - nefila] != null)
                 {
                     string st = ("תנאי " + (i - nefila).ToString().PadRight(2)
                         + "," + nefila.ToString().PadLeft(3) + " נפילות.")
@@ -378,7 +376,7 @@ namespace sideClasses
 
             for (int i = max; i > nefila; i--)
             {
-                if (lib[nums, i, i - nefila] != null)
+                if (i - nefila < 9 && lib[nums, i, i - nefila] != null)
                 {
                     string st =
                         "תנאי " +
@@ -476,7 +474,7 @@ namespace sideClasses
                     if (heb) res[size] = Heb.reverse(res[size]);
                     size++;
                 }
-            for (int i = y + 1; i < x; i++)
+            for (int i = y + 1; i < x && i < 17; i++)
                 if (lib[x, i, y] != null)
                 {
                     res[size] = "";

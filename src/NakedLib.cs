@@ -58,9 +58,9 @@ namespace sideClasses
 			// load() may already have created this bucket, so it is reused rather than replaced.
 			if (lib[7,10]==null)
 				lib[7,10]=new ArrayList();
-			// Nothing checks for duplicates. A bucket already holding a system with the same
-			// header gets a second entry with that header.
-			lib[7,10].Add(sh);
+			// A bucket that my.lib filled with this header already keeps its one entry.
+			if (getTable(7,10,sh.header)==null)
+				lib[7,10].Add(sh);
 
 			// Reassigning table on the same local does not touch the copy already boxed into
 			// lib[7,10].
@@ -93,7 +93,8 @@ namespace sideClasses
 			sh.header=this.buildHeader(7,11,7,6,26);
 			if (lib[7,11]==null)
 				lib[7,11]=new ArrayList();
-			lib[7,11].Add(sh);
+			if (getTable(7,11,sh.header)==null)
+				lib[7,11].Add(sh);
 			
 			
 			
@@ -155,7 +156,8 @@ namespace sideClasses
 
 			if (lib[7,12]==null)
 				lib[7,12]=new ArrayList();
-			lib[7,12].Add(sh);
+			if (getTable(7,12,sh.header)==null)
+				lib[7,12].Add(sh);
 			
 			sh.table=new Byte[,]{{1,2,3,4,5,6,7},
 								 {1,2,3,4,5,8,9},
@@ -282,7 +284,8 @@ namespace sideClasses
 
 			if (lib[7,13]==null)
 				lib[7,13]=new ArrayList();
-			lib[7,13].Add(sh);
+			if (getTable(7,13,sh.header)==null)
+				lib[7,13].Add(sh);
 			
 			sh.table=new Byte[,]{{1,2,3,4,5,6,7},
 								 {1,2,3,4,5,8,9},
@@ -527,7 +530,8 @@ namespace sideClasses
 
 			if (lib[7,14]==null)
 				lib[7,14]=new ArrayList();
-			lib[7,14].Add(sh);
+			if (getTable(7,14,sh.header)==null)
+				lib[7,14].Add(sh);
 			
 			sh.table=new Byte[,]{{1,2,3,4,5,6,7},
 								 {1,2,3,4,5,8,9},
@@ -968,7 +972,8 @@ namespace sideClasses
 
 			if (lib[7,15]==null)
 				lib[7,15]=new ArrayList();
-			lib[7,15].Add(sh);
+			if (getTable(7,15,sh.header)==null)
+				lib[7,15].Add(sh);
 		}
 
 		/// <summary>
@@ -1118,7 +1123,7 @@ namespace sideClasses
 
 		/// <summary>
 		/// Restricts deserialization to ArrayList, Shita, Byte, string and object, and to arrays of
-		/// these. Any other type in the file throws SerializationException, and load() swallows it.
+		/// these. Any other type in the file throws SerializationException, and load() shows it.
 		/// </summary>
 		private class LibBinder : System.Runtime.Serialization.SerializationBinder
 		{
@@ -1138,8 +1143,8 @@ namespace sideClasses
 		}
 
 		/// <summary>
-		/// Replaces lib with the array stored in my.lib. Any failure, including a missing file or a
-		/// rejected type, is silently ignored and lib keeps its current contents.
+		/// Replaces lib with the array stored in my.lib. A missing file is ignored; any other failure,
+		/// such as a rejected type, is shown in a message box. Either way lib keeps its contents.
 		/// </summary>
 		protected virtual void load()
 		{
@@ -1149,14 +1154,17 @@ namespace sideClasses
 				formatter.Binder=new LibBinder();
 				// The path is relative, so it resolves against the process's current directory.
 				// FileShare.None makes the open fail while another handle holds the file.
-				System.IO.Stream stream =new System.IO.FileStream("my.lib", System.IO.FileMode.Open,System.IO.FileAccess.Read,System.IO.FileShare.None);
-				// The stored array's size is taken as is. A file with smaller dimensions makes the
-				// built-in inserts in the constructor throw on their fixed [7,10..15] indexes.
-				lib=(ArrayList [,]) formatter.Deserialize(stream);
-				stream.Close();
+				using (System.IO.Stream stream =new System.IO.FileStream("my.lib", System.IO.FileMode.Open,System.IO.FileAccess.Read,System.IO.FileShare.None))
+					// The stored array's size is taken as is. A file with smaller dimensions makes the
+					// built-in inserts in the constructor throw on their fixed [7,10..15] indexes.
+					lib=(ArrayList [,]) formatter.Deserialize(stream);
 
 			}
-			catch{}
+			catch (System.IO.FileNotFoundException) {}
+			catch (Exception e)
+			{
+				System.Windows.Forms.MessageBox.Show(e.Message);
+			}
 		}
 
 		/// <summary>
@@ -1170,9 +1178,8 @@ namespace sideClasses
 				System.Runtime.Serialization.IFormatter formatter=new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
 				// FileMode.Create truncates an existing file first, so a failure during Serialize
 				// can leave my.lib partly written.
-				System.IO.Stream stream =new System.IO.FileStream("my.lib", System.IO.FileMode.Create,System.IO.FileAccess.Write,System.IO.FileShare.None);
-				formatter.Serialize(stream,lib);
-				stream.Close();
+				using (System.IO.Stream stream =new System.IO.FileStream("my.lib", System.IO.FileMode.Create,System.IO.FileAccess.Write,System.IO.FileShare.None))
+					formatter.Serialize(stream,lib);
 
 			}
 			catch (Exception e)

@@ -238,7 +238,8 @@ namespace sideClasses
 			byte[,] sides=(byte[,]) str2shita(roof);
 			string kotret=buildHeader(0,11,"יהלום מלא",sides.GetLength(0),1);
 
-			insertShita(0, 11,sides,kotret, "יהלום מלא, צריך לנחש 4 ומעלה לנפילה אחת");
+			if (lib[0,11]==null || getTable(0,11,kotret)==null)
+				insertShita(0, 11,sides,kotret, "יהלום מלא, צריך לנחש 4 ומעלה לנפילה אחת");
 
 		}
 
@@ -351,11 +352,14 @@ namespace sideClasses
 			try 
 			{
 				System.Runtime.Serialization.IFormatter formatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
-				System.IO.Stream stream = new System.IO.FileStream("t.lib",System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.None);
-				lib = (System.Collections.ArrayList[,]) formatter.Deserialize(stream);
-				stream.Close();
+				using (System.IO.Stream stream = new System.IO.FileStream("t.lib",System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.None))
+					lib = (System.Collections.ArrayList[,]) formatter.Deserialize(stream);
 			}
-			catch {}
+			catch (FileNotFoundException) {}
+			catch (Exception e) 
+			{
+				MessageBox.Show(e.Message);
+			}
 			
 
 		}
@@ -365,9 +369,8 @@ namespace sideClasses
 			try 
 			{
 				System.Runtime.Serialization.IFormatter formatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
-				System.IO.Stream stream = new System.IO.FileStream("t.lib",System.IO.FileMode.Create, System.IO.FileAccess.Write, System.IO.FileShare.None);
-				formatter.Serialize(stream,lib);
-				stream.Close();
+				using (System.IO.Stream stream = new System.IO.FileStream("t.lib",System.IO.FileMode.Create, System.IO.FileAccess.Write, System.IO.FileShare.None))
+					formatter.Serialize(stream,lib);
 			}
 			catch (Exception e) 
 			{

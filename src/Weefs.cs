@@ -39,9 +39,8 @@ namespace sideClasses
 			try
 			{
 				IFormatter formatter = new BinaryFormatter();
-				Stream stream = new FileStream("system"+tofes+".fls",FileMode.Open,FileAccess.Read,FileShare.None);
-				lib=(byte[,,][,])(formatter.Deserialize(stream));
-				stream.Close();
+				using(Stream stream = new FileStream("system"+tofes+".fls",FileMode.Open,FileAccess.Read,FileShare.None))
+					lib=(byte[,,][,])(formatter.Deserialize(stream));
 			}
 			catch
 			{
@@ -53,9 +52,8 @@ namespace sideClasses
 			try
 			{
 				IFormatter formatter = new BinaryFormatter();
-				Stream stream = new FileStream("system6.fls",FileMode.Open,FileAccess.Read,FileShare.None);
-				lib=(byte[,,][,])(formatter.Deserialize(stream));
-				stream.Close();
+				using(Stream stream = new FileStream("system6.fls",FileMode.Open,FileAccess.Read,FileShare.None))
+					lib=(byte[,,][,])(formatter.Deserialize(stream));
 			}
 			catch{}
 			this.fj=fj;
@@ -75,6 +73,7 @@ namespace sideClasses
 			int rb=0;
 			do
 			{
+				if(rb+10000>bytes.Length) Array.Resize(ref bytes,bytes.Length*2);
 				readBytesLength=stream.Read(bytes,rb,10000);
 				rb+=readBytesLength;
 			}while(readBytesLength>0);
@@ -218,6 +217,7 @@ namespace sideClasses
 		{
 			string[] stx=new string[300];
 			char[] source=getSource(urlSt);
+			if(source==null) return new string[0];
 			int j=0;
 			for (int i=0;i<source.Length;i++)
 			{
@@ -270,10 +270,9 @@ namespace sideClasses
 					try
 					{
 						IFormatter formatter = new BinaryFormatter();
-						Stream stream = new FileStream("system"+tofes+".fls",FileMode.Create,FileAccess.Write,FileShare.None);
-						formatter.Serialize(stream,lib);
-						stream.Close();
-						fj.label1.Text="ready"+(tofes+1);
+						using(Stream stream = new FileStream("system"+tofes+".fls",FileMode.Create,FileAccess.Write,FileShare.None))
+							formatter.Serialize(stream,lib);
+						if(fj!=null) fj.label1.Text="ready"+(tofes+1);
 						lib=new byte[36,8,11][,];
 					}
 					catch {}
@@ -282,10 +281,9 @@ namespace sideClasses
 			try
 			{
 				IFormatter formatter = new BinaryFormatter();
-				Stream stream = new FileStream("system"+".fls",FileMode.Create,FileAccess.Write,FileShare.None);
-				formatter.Serialize(stream,lib);
-				stream.Close();
-				fj.label1.Text="ready";
+				using(Stream stream = new FileStream("system"+".fls",FileMode.Create,FileAccess.Write,FileShare.None))
+					formatter.Serialize(stream,lib);
+				if(fj!=null) fj.label1.Text="ready";
 			}
 			catch {}
 		}
@@ -294,7 +292,7 @@ namespace sideClasses
 		{
 			if (marked>35) return new string[0];
 			if (balls>10 | balls==1) return new string[0];
-			string[] stx=new string[30];int j=0;
+			string[] stx=new string[63];int j=0;
 			for(int n=2;n<11;n++)
 				for(int i=1;i<8;i++)
 				{
@@ -361,7 +359,7 @@ namespace sideClasses
 		public ArrayList list4Winner(int marked,int balls)
 		{
 			if (marked>35) return new ArrayList();
-			if (balls>10) return new ArrayList();
+			if (balls>7) return new ArrayList();
 			ArrayList lst=new ArrayList();
 			for(int n=balls;n<11;n++)
 				{

@@ -28,9 +28,8 @@ namespace sideClasses
 			try 
 			{
 				System.Runtime.Serialization.IFormatter formatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
-				System.IO.Stream stream = new System.IO.FileStream("system.twz",System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.None,1000000);
-				lib = (byte[,,][,]) formatter.Deserialize(stream);
-				stream.Close();
+				using (System.IO.Stream stream = new System.IO.FileStream("system.twz",System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.Read,1000000))
+					lib = (byte[,,][,]) formatter.Deserialize(stream);
 			}
 			catch {}
 			
@@ -63,7 +62,7 @@ namespace sideClasses
 
 			}
 
-			if ((nefila==1) && (triples==0) && (dobles>=7)) 
+			if ((nefila==1) && (triples==0) && (dobles>=7) && (lib[0,7,nefila-1]!=null)) 
 			{
 
 				if (heb) a.Add(Heb.reverse(buildKoteret(0,7,nefila)));
@@ -130,12 +129,12 @@ namespace sideClasses
 			try 
 			{
 				System.Runtime.Serialization.IFormatter formatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
-				System.IO.Stream stream = new System.IO.FileStream("system.twz",System.IO.FileMode.Create, System.IO.FileAccess.Write, System.IO.FileShare.None);
-				formatter.Serialize(stream,lib);
-				stream.Close();
+				using (System.IO.Stream stream = new System.IO.FileStream("system.twz",System.IO.FileMode.Create, System.IO.FileAccess.Write, System.IO.FileShare.None))
+					formatter.Serialize(stream,lib);
 			}
-			catch 
+			catch (Exception e) 
 			{
+				MessageBox.Show(e.Message);
 			}
 
 		}

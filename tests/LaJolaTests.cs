@@ -104,6 +104,7 @@ public class LaJolaTests
 		string[] complement = lj.listAll(7, 2).Where(s => s != null).ToArray();
 		Assert.Single(complement);
 		Complement(lj.lib[7, 3, 2], lj.getShita(complement[0]), 7, false);
+		Assert.DoesNotContain(lj.listAll(18, 3), s => s != null);
 	}
 
 	[Fact]
@@ -118,6 +119,9 @@ public class LaJolaTests
 		Assert.Single(rNefila);
 		Assert.Contains(":", rNefila[0]);
 		Assert.Same(lj.lib[7, 3, 2], lj.getShita(7, rNefila[0]));
+
+		Assert.Empty(lj.listNefila(10, 0));
+		Assert.Empty(lj.listRNefila(10, 0));
 	}
 
 	[Fact]

@@ -59,6 +59,7 @@ public class NakedLibTests
 		NakedLib read = new NakedLib();
 		Assert.Equal(table, read.getTable(6, 8, "mine"));
 		Assert.Equal("remark", read.getRemark(6, 8, "mine"));
+		Assert.Single(read.getList(7, 10));
 	}
 
 	[Fact]
@@ -90,5 +91,6 @@ public class NakedLibTests
 		Assert.Equal(new[] { header }, read.getListRange(1, 2).Where(h => h == header));
 		Assert.Equal(column, read.getShita(header));
 		Assert.Equal("mine", read.getRemark(header));
+		Assert.Single(read.getListRange(0, 11));
 	}
 }

@@ -59,6 +59,17 @@ public class WeefsTests
 		Assert.Equal(new[] { "Weefs", "13", "3", "2", "4" }, w.list4lotto(13, 6).Cast<string[]>().Single());
 		Assert.Equal(new[] { "wfs", "7", "6", "6", "7" }, w.list4Winner(7, 6).Cast<string[]>().Single());
 		Assert.Empty(w.list4Winner(16, 3));
+		Assert.Empty(w.list4Winner(16, 8));
+	}
+
+	[Fact]
+	public void listRange_lists_every_table_of_a_marked_count()
+	{
+		Work.Dir();
+		Weefs w = new Weefs((FLaJola)null);
+		for (int n = 2; n < 11; n++)
+			for (int i = 1; i < 8; i++) w.lib[20, i, n] = new byte[1, 6];
+		Assert.Equal(63, w.listRange(20, 6, 8).Length);
 	}
 
 	[Fact]

@@ -44,6 +44,8 @@ public class WizardTests
 	[Fact]
 	public void list_rules_for_triples_and_nefila_1()
 	{
+		Work.Dir();
+		Assert.Empty(new Wizard().list(0, 7, 1));
 		Wizard wizard = Built();
 		string[] noTriples = wizard.list(0, 8, 1);
 		Assert.Equal(2, noTriples.Length);
